@@ -4,7 +4,7 @@ public class CreateVote2 : MonoBehaviour
 {
     Vector3 pos = new Vector3(-2.08f,1.7f,-3.343f);
     Vector3 pos2 = new Vector3(-2.794f,0.6326f,  -9.859f);
-    bool marrabark;
+    bool nextPlaced;
 
     public GameObject uiTodelete;
     public GameObject bulletin;
@@ -17,9 +17,9 @@ public class CreateVote2 : MonoBehaviour
         Debug.Log("ENCRE! ");
         uiTodelete.SetActive(false);
         UImanagement.PlaySFX();
-        if (!marrabark)
+        if (!nextPlaced)
         {
-            marrabark = true;
+            nextPlaced = true;
             Instantiate(NextPoint, pos2, Quaternion.Euler(new Vector3(0, 0, 0)));
            
         }

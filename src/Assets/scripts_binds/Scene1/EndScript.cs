@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 public class EndScript : MonoBehaviour
 {
     public GameObject uiFINAL;
-    bool marra;
+    bool ended;
     
     IEnumerator LoadENDGAME()
     {
@@ -23,9 +23,9 @@ public class EndScript : MonoBehaviour
         if(other.tag == "BulettinVOTED")
         {
             Debug.Log("END GAME!" + " ");
-            if (!marra)
+            if (!ended)
             {
-                marra = true;
+                ended = true;
                 UImanagement.PlaySFX();
                 uiFINAL.SetActive(true);
                 StartCoroutine(LoadENDGAME());

@@ -12,7 +12,7 @@ public class sign : MonoBehaviour
 
     public AudioClip SFX;
     AudioSource source;
-    bool marrabark;
+    bool signed;
 
     private void Awake()
     {
@@ -21,9 +21,9 @@ public class sign : MonoBehaviour
     }
     private void OnTriggerEnter(Collider other)
     {
-        if (other.tag == "pen" && !marrabark)
+        if (other.tag == "pen" && !signed)
         {
-            marrabark = true;
+            signed = true;
             source.PlayOneShot(SFX);
             Instantiate(MyprefabObject, pos, Quaternion.Euler(new Vector3(90, 0, 0)));
             Debug.Log("SIGNED!!! ");
