@@ -9,7 +9,7 @@ public class UImanagement : MonoBehaviour
 
     bool enter; 
     public GameObject monobjet;
-    IEnumerator your_timer()
+    IEnumerator HideTimer()
     {
         
         enter = true;
@@ -36,7 +36,7 @@ public class UImanagement : MonoBehaviour
     {
         if (!enter)
         {
-            StartCoroutine(your_timer());
+            StartCoroutine(HideTimer());
         }
             
     }
