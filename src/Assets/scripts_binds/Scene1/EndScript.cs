@@ -22,7 +22,7 @@ public class EndScript : MonoBehaviour
     {
         if(other.tag == "BulettinVOTED")
         {
-            Debug.Log("END GAME!" + " ");
+            Debug.Log("END GAME! ");
             if (!ended)
             {
                 ended = true;
