@@ -77,6 +77,8 @@ public record struct Vector3(float x, float y, float z);
 
 public struct Quaternion
 {
+    public static Quaternion identity;
+
     public static Quaternion Euler(Vector3 euler) => default;
 }
 

@@ -20,7 +20,7 @@ public class CreateVote2 : MonoBehaviour
         if (!nextPlaced)
         {
             nextPlaced = true;
-            Instantiate(NextPoint, pos2, Quaternion.Euler(new Vector3(0, 0, 0)));
+            Instantiate(NextPoint, pos2, Quaternion.identity);
            
         }
     }

@@ -15,7 +15,7 @@ public class Envelop : MonoBehaviour
             UImanagement.PlaySFX();
             Instantiate(BulletinVOTED, pos, Quaternion.Euler(new Vector3(0, 180, 0)));
             Debug.Log("VOTED!!! ");
-            Instantiate(NextPoint, pos2, Quaternion.Euler(new Vector3(0, 0, 0)));
+            Instantiate(NextPoint, pos2, Quaternion.identity);
             Destroy(GameObject.FindWithTag("EncreTP_Point"));
             Destroy(this.gameObject);
         }

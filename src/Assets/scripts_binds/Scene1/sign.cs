@@ -29,7 +29,7 @@ public class sign : MonoBehaviour
             Debug.Log("SIGNED!!! ");
             uiTodelete.SetActive(false);
             uiNEXT.SetActive(true);
-            Instantiate(NextPoint, pos2, Quaternion.Euler(new Vector3(0, 0, 0)));
+            Instantiate(NextPoint, pos2, Quaternion.identity);
             
             
         }
